@@ -6,8 +6,6 @@ using JalriDor.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
 using JalriDor.GeometryAnalyzer.Models;
 using System.Runtime.Remoting;
 using JalriDor.GeometryAnalyzer.GeometryParsers.CutParsing.CutTypes;
-using JalriDor.Repository.Dto;
-using JalriDor.GeometryAnalyzer.Extentions;
 using System.Reflection.Emit;
 using JalriDor.GeometryAnalyzer.ValueObjects;
 
