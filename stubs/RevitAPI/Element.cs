@@ -61,11 +61,17 @@ namespace Autodesk.Revit.DB
             document.Elements.Add(this);
             Id = new ElementId(document.Elements.Count);
             Document = document;
+            GroupId = new ElementId(-1);
         }
 
         public ElementId Id { get; private set; }
         public Document Document { get; private set; }
         public Category Category { get; set; }
+
+        /// <summary>
+        /// Id of the group the element belongs to; -1 when it is in none.
+        /// </summary>
+        public ElementId GroupId { get; set; }
 
         public IList<Subelement> GetSubelements()
         {
@@ -117,6 +123,15 @@ namespace Autodesk.Revit.DB
         }
 
         public Family Family { get; private set; }
+    }
+
+    public class FamilyInstance : Element
+    {
+        public FamilyInstance(Document document) : base(document)
+        {
+        }
+
+        public Mechanical.Space Space { get; set; }
     }
 
     public class Level : Element
