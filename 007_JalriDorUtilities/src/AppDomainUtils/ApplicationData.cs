@@ -678,6 +678,7 @@ namespace JalriDor.Utilities.AppDomainUtils
                                              string displayName,
                                              string libraryPath)
         {
+            RemoveFromLibraryPath(application, displayName);
         }
 
         // Remove the component's library path entries
