@@ -63,6 +63,10 @@ namespace JalriDor.Tests
             File.WriteAllText(ApplicationData.GetFilePath("broken.xml"), "<Settings><Name>");
             Assert.Null(ApplicationData.DeserializeXml(typeof(Settings), "broken.xml", true));
             Assert.ThrowsAny<Exception>(() => ApplicationData.DeserializeXml(typeof(Settings), "broken.xml"));
+
+            string other = ApplicationData.GetFilePath("other.xml");
+            File.WriteAllText(other, "<Other />");
+            Assert.Null(ApplicationData.DeserializeXmlFromPath(typeof(Settings), other, true));
         }
 
         [Fact]
