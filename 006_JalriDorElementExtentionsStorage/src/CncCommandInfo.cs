@@ -42,32 +42,37 @@ namespace JalriDor.ElementExtentions.StorageClasses.CNC.DataClasses
         public CncCommand Command
         {
             get { return this.command; }
-            set { this.command = value; }
+            set { this.command = value; OnPropertyChanged("Command"); }
         }
 
         public string CommandCode
         {
             get { return this.commandCode; }
-            set { this.commandCode = value; }    
+            set { this.commandCode = value; OnPropertyChanged("CommandCode"); }    
         }
 
         public double DimensionFromStartEnd
         {
             get { return this.dimensionFromStartEnd; }
-            set { this.dimensionFromStartEnd = value; }
+            set { this.dimensionFromStartEnd = value; OnPropertyChanged("DimensionFromStartEnd"); }
         }
 
         public double CommandTolerance
         {
             get { return this.commandTolerance; }
-            set { this.commandTolerance = value; }
+            set { this.commandTolerance = value; OnPropertyChanged("CommandTolerance"); }
         }
         public double CommandLength
         {
             get { return this.commandLength; }
-            set { this.commandLength = value; }
+            set { this.commandLength = value; OnPropertyChanged("CommandLength"); }
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        private void OnPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
     }
 }

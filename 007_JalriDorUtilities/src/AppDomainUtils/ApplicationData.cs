@@ -551,8 +551,8 @@ namespace JalriDor.Utilities.AppDomainUtils
         }
         
         /// <summary>
-        /// Any exception while locating or reading the file returns null, the same as a missing
-        /// file.
+        /// With catchExceptions, any exception while locating or reading the file returns null,
+        /// the same as a missing file.
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
         {
@@ -563,7 +563,10 @@ namespace JalriDor.Utilities.AppDomainUtils
                 return Serializer.DeserializeXml(oSerializationClass, sFilePath, false, false);
             }
             catch (Exception)
-            { }
+            {
+                if (!catchExceptions)
+                    throw;
+            }
             return null;
         }
         
@@ -593,7 +596,7 @@ namespace JalriDor.Utilities.AppDomainUtils
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 

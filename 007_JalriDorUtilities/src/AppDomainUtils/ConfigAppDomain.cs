@@ -196,7 +196,7 @@ namespace JalriDor.Utilities.AppDomainUtils
             try
             {
                 string url = GetHelpUrl();
-                if (url != null)
+                if (!string.IsNullOrEmpty(url))
                     HttpLinkLauncher.OpenLink(url);
             }
             catch (Exception)
