@@ -1,16 +1,9 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.Serialization.Formatters;
 using JalriDor.Utilities.SerializationUtils;
 using Autodesk.Revit.UI;
-using Ac.Gui.Controls;
-using Ac.Products;
-using Ac.ProgressBar;
 using JalriDor.Utilities.Properties;
-using System.Resources;
-using JalriDor.Utilities;
 
 namespace JalriDor.Utilities.AppDomainUtils
 {
@@ -55,14 +48,14 @@ namespace JalriDor.Utilities.AppDomainUtils
         /// </summary>
         public static string GetApplicationDataAndToolFolder()
         {
-            string str = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string value = Resources.ApplicationData_ProductC57;
-            string ArgData = Resources.ApplicationData_SubProductC57;
-            string Product = ConfigAppDomain.GetValue("ApplicationData_ProductC57", value);
-            string tool = ConfigAppDomain.GetValue("ApplicationData_SubProductC57", ArgData);
+            string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            string defaultProduct = Resources.ApplicationData_ProductC57;
+            string defaultSubProduct = Resources.ApplicationData_SubProductC57;
+            string Product = ConfigAppDomain.GetValue("ApplicationData_ProductC57", defaultProduct);
+            string tool = ConfigAppDomain.GetValue("ApplicationData_SubProductC57", defaultSubProduct);
             tool = ConfigAppDomain.GetValue("ApplicationData_SubProductC57_HACK", tool);
             string ToolPath = System.IO.Path.Combine(Product, tool);
-            return System.IO.Path.Combine(str, ToolPath);
+            return System.IO.Path.Combine(appDataFolder, ToolPath);
         }
 
         /// <summary>
@@ -84,12 +77,11 @@ namespace JalriDor.Utilities.AppDomainUtils
         /// </summary>
         public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist = false)
         {
-            var str = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             var Product = Resources.ApplicationData_ProductC57;
             Product = ConfigAppDomain.GetValue("ApplicationData_ProductC57", Product);
-            string Tool = toolName;
-            string ToolPath = System.IO.Path.Combine(Product, Tool);
-            string toolFolder = System.IO.Path.Combine(str, ToolPath);
+            string ToolPath = System.IO.Path.Combine(Product, toolName);
+            string toolFolder = System.IO.Path.Combine(appDataFolder, ToolPath);
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(toolFolder))
                 InputOutputUtilities.CreateDirectory(toolFolder);
             return toolFolder;
@@ -107,10 +99,10 @@ namespace JalriDor.Utilities.AppDomainUtils
 
         public static string GetApplicationData()
         {
-            string str = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string value = Resources.ApplicationData_ProductC57;
-            string product = ConfigAppDomain.GetValue("ApplicationData_ProductC57", value);
-            return System.IO.Path.Combine(str, product);
+            string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            string defaultProduct = Resources.ApplicationData_ProductC57;
+            string product = ConfigAppDomain.GetValue("ApplicationData_ProductC57", defaultProduct);
+            return System.IO.Path.Combine(appDataFolder, product);
         }
 
         /// <summary>
@@ -121,23 +113,23 @@ namespace JalriDor.Utilities.AppDomainUtils
         public static string GetFileName(string FileName, FileExistsAction fileExistsAction)
         {
             FileName = StringUtils.PrepareFileName(FileName);
-            var str = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             var Product = Resources.ApplicationData_ProductC57;
-            var ArgData = Resources.ApplicationData_SubProductC57;
+            var defaultSubProduct = Resources.ApplicationData_SubProductC57;
             Product = ConfigAppDomain.GetValue("ApplicationData_ProductC57", Product);
-            string tool = ConfigAppDomain.GetValue("ApplicationData_SubProductC57", ArgData);
+            string tool = ConfigAppDomain.GetValue("ApplicationData_SubProductC57", defaultSubProduct);
             tool = ConfigAppDomain.GetValue("ApplicationData_SubProductC57_HACK", tool);
             string ToolPath = System.IO.Path.Combine(Product, tool);
             string path = System.IO.Path.Combine(ToolPath, FileName);
             var filename = System.IO.Path.GetFileName(path);
             ToolPath = System.IO.Path.GetDirectoryName(path);
-            var folder = System.IO.Path.Combine(str, ToolPath);
+            var folder = System.IO.Path.Combine(appDataFolder, ToolPath);
             if (!System.IO.Directory.Exists(folder))
             {
                 // Only DirectorySeparatorChar splits the path here, so each missing level is
                 // created in order from the Roaming root.
                 var pathParts = ToolPath.Split(System.IO.Path.DirectorySeparatorChar);
-                var tmp = str;
+                var tmp = appDataFolder;
                 foreach (var pathPart in pathParts)
                 {
                     tmp = System.IO.Path.Combine(tmp, pathPart);
@@ -205,18 +197,18 @@ namespace JalriDor.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFileNameInUserLocal(string Folder, string FileName, FileExistsAction fileExistsAction)
         {
-            var str = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            string folder = System.IO.Path.Combine(str, Folder);
+            var localAppDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            string folder = System.IO.Path.Combine(localAppDataFolder, Folder);
             if (!System.IO.Directory.Exists(folder))
             {
-                string[] array = Folder.Split(System.IO.Path.DirectorySeparatorChar);
-                string text2 = str;
-                for (int i = 0; i <= array.Length - 1; i++)
+                string[] subFolders = Folder.Split(System.IO.Path.DirectorySeparatorChar);
+                string folderPath = localAppDataFolder;
+                for (int i = 0; i <= subFolders.Length - 1; i++)
                 {
-                    text2 = text2 + "\\" + array[i];
-                    if (!System.IO.Directory.Exists(text2))
+                    folderPath = folderPath + "\\" + subFolders[i];
+                    if (!System.IO.Directory.Exists(folderPath))
                     {
-                        System.IO.Directory.CreateDirectory(text2);
+                        System.IO.Directory.CreateDirectory(folderPath);
                     }
                 }
             }
@@ -230,21 +222,19 @@ namespace JalriDor.Utilities.AppDomainUtils
 
         public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
         {
-            string filepath = Folder;
             // With a null or empty Folder nothing is created, and GetFullPath returns a path
             // starting with a backslash.
-            if (!string.IsNullOrEmpty(filepath) && !System.IO.Directory.Exists(filepath))
+            if (!string.IsNullOrEmpty(Folder) && !System.IO.Directory.Exists(Folder))
             {
-                System.IO.Directory.CreateDirectory(filepath);
+                System.IO.Directory.CreateDirectory(Folder);
             }
-            var result = GetFullPath(filepath, FileName, fileExistsAction);
-            return result;
+            return GetFullPath(Folder, FileName, fileExistsAction);
         }
 
         public static string GetToolNameFolderName()
         {
-            string value = Resources.ApplicationData_ProductC57;
-            return ConfigAppDomain.GetValue("ApplicationData_ProductC57", value);
+            string defaultProduct = Resources.ApplicationData_ProductC57;
+            return ConfigAppDomain.GetValue("ApplicationData_ProductC57", defaultProduct);
         }
 
         /// <summary>
@@ -256,14 +246,14 @@ namespace JalriDor.Utilities.AppDomainUtils
             string filepath = System.IO.Path.Combine(Folder, FolderName);
             if (!System.IO.Directory.Exists(filepath))
             {
-                string[] array = FolderName.Split(System.IO.Path.DirectorySeparatorChar);
-                string text2 = Folder;
-                for (int i = 0; i <= array.Length - 1; i++)
+                string[] subFolders = FolderName.Split(System.IO.Path.DirectorySeparatorChar);
+                string folderPath = Folder;
+                for (int i = 0; i <= subFolders.Length - 1; i++)
                 {
-                    text2 = text2 + "\\" + array[i];
-                    if (!System.IO.Directory.Exists(text2))
+                    folderPath = folderPath + "\\" + subFolders[i];
+                    if (!System.IO.Directory.Exists(folderPath))
                     {
-                        System.IO.Directory.CreateDirectory(text2);
+                        System.IO.Directory.CreateDirectory(folderPath);
                     }
                 }
             }
@@ -277,20 +267,20 @@ namespace JalriDor.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
         {
-            var str = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             var Tool = Resources.ApplicationData_ProductC57;
             Tool = ConfigAppDomain.GetValue("ApplicationData_ProductC57", Tool);
-            var folder = System.IO.Path.Combine(str, Tool);
+            var folder = System.IO.Path.Combine(appDataFolder, Tool);
             if (!System.IO.Directory.Exists(folder))
             {
-                string[] array = Tool.Split(System.IO.Path.DirectorySeparatorChar);
-                string text2 = str;
-                for (int i = 0; i <= array.Length - 1; i++)
+                string[] subFolders = Tool.Split(System.IO.Path.DirectorySeparatorChar);
+                string folderPath = appDataFolder;
+                for (int i = 0; i <= subFolders.Length - 1; i++)
                 {
-                    text2 = text2 + "\\" + array[i];
-                    if (!System.IO.Directory.Exists(text2))
+                    folderPath = folderPath + "\\" + subFolders[i];
+                    if (!System.IO.Directory.Exists(folderPath))
                     {
-                        System.IO.Directory.CreateDirectory(text2);
+                        System.IO.Directory.CreateDirectory(folderPath);
                     }
                 }
             }
@@ -311,25 +301,25 @@ namespace JalriDor.Utilities.AppDomainUtils
                             }
                             catch (Exception)
                             {
-                                int num2 = 1;
+                                int tryIndex = 1;
                                 do
                                 {
-                                    string text4 = System.IO.Path.GetFileNameWithoutExtension(FileName) + num2.ToString() + System.IO.Path.GetExtension(FileName);
-                                    result = System.IO.Path.Combine(folder, text4);
-                                    num2++;
+                                    string filenameTry = System.IO.Path.GetFileNameWithoutExtension(FileName) + tryIndex.ToString() + System.IO.Path.GetExtension(FileName);
+                                    result = System.IO.Path.Combine(folder, filenameTry);
+                                    tryIndex++;
                                 } while (System.IO.File.Exists(result));
                             }
                             break;
                         }
                     case FileExistsAction.AddIndex:
                         {
-                            int num3 = 1;
+                            int tryIndex = 1;
                             do
                             {
 
-                                string text5 = System.IO.Path.GetFileNameWithoutExtension(FileName) + num3.ToString() + System.IO.Path.GetExtension(FileName);
-                                result = System.IO.Path.Combine(folder, text5);
-                                num3++;
+                                string filenameTry = System.IO.Path.GetFileNameWithoutExtension(FileName) + tryIndex.ToString() + System.IO.Path.GetExtension(FileName);
+                                result = System.IO.Path.Combine(folder, filenameTry);
+                                tryIndex++;
                             } while (System.IO.File.Exists(result));
                             break;
                         }
@@ -357,12 +347,12 @@ namespace JalriDor.Utilities.AppDomainUtils
         {
             string sFolder = System.IO.Path.Combine(productFolder, subProductFolder);
 
-            string subCategoryFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string sFolderPath = System.IO.Path.Combine(subCategoryFolder, sFolder);
+            string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            string sFolderPath = System.IO.Path.Combine(appDataFolder, sFolder);
             if (!System.IO.Directory.Exists(sFolderPath))
             {
                 string[] subFolders = sFolder.Split(System.IO.Path.DirectorySeparatorChar);
-                string folderPath = subCategoryFolder;
+                string folderPath = appDataFolder;
                 for (int i = 0; i < subFolders.Length; i++)
                 {
                     folderPath = folderPath + "\\" + subFolders[i];
@@ -397,8 +387,8 @@ namespace JalriDor.Utilities.AppDomainUtils
         {
             string sFolder = System.IO.Path.Combine(productFolder, subProductFolder);
 
-            string subCategoryFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string sFolderPath = System.IO.Path.Combine(subCategoryFolder, sFolder);
+            string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            string sFolderPath = System.IO.Path.Combine(appDataFolder, sFolder);
 
             string sFilePath = GetFullPath(sFolderPath, sFileName, FileExistsAction.None);
             if (!System.IO.File.Exists(sFilePath)) return null;
@@ -409,11 +399,10 @@ namespace JalriDor.Utilities.AppDomainUtils
         {
             string sFolder = System.IO.Path.Combine(productFolder, subProductFolder);
 
-            string subCategoryFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string sFolderPath = System.IO.Path.Combine(subCategoryFolder, sFolder);
+            string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            string sFolderPath = System.IO.Path.Combine(appDataFolder, sFolder);
 
-            string sFilePath = GetFullPath(sFolderPath, sFileName, FileExistsAction.None);
-            return sFilePath;
+            return GetFullPath(sFolderPath, sFileName, FileExistsAction.None);
         }
 
         /// <summary>
@@ -439,24 +428,24 @@ namespace JalriDor.Utilities.AppDomainUtils
                             }
                             catch
                             {
-                                int num = 1;
+                                int tryIndex = 1;
                                 do
                                 {
-                                    string filenameTry = System.IO.Path.GetFileNameWithoutExtension(FileName) + num + System.IO.Path.GetExtension(FileName);
+                                    string filenameTry = System.IO.Path.GetFileNameWithoutExtension(FileName) + tryIndex + System.IO.Path.GetExtension(FileName);
                                     result = System.IO.Path.Combine(folder, filenameTry);
-                                    num++;
+                                    tryIndex++;
                                 } while (System.IO.File.Exists(result));
                             }
                             break;
                         }
                     case FileExistsAction.AddIndex:
                         {
-                            int num = 1;
+                            int tryIndex = 1;
                             do
                             {
-                                string filenameTry = System.IO.Path.GetFileNameWithoutExtension(FileName) + num + System.IO.Path.GetExtension(FileName);
+                                string filenameTry = System.IO.Path.GetFileNameWithoutExtension(FileName) + tryIndex + System.IO.Path.GetExtension(FileName);
                                 result = System.IO.Path.Combine(folder, filenameTry);
-                                num++;
+                                tryIndex++;
                             } while (System.IO.File.Exists(result));
                             break;
                         }
@@ -476,9 +465,9 @@ namespace JalriDor.Utilities.AppDomainUtils
         /// </summary>
         public static bool CheckWritePermissionsInApplicationDataFolder()
         {
-            var str = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string subCategoryFolder = System.IO.Path.Combine(Resources.ApplicationData_ProductC57, Resources.ApplicationData_SubProductC57);
-            string folder = System.IO.Path.Combine(str, subCategoryFolder);
+            var appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            string toolPath = System.IO.Path.Combine(Resources.ApplicationData_ProductC57, Resources.ApplicationData_SubProductC57);
+            string folder = System.IO.Path.Combine(appDataFolder, toolPath);
             var resultPath = folder + "\\test_Permissions.txt";
 
             try
@@ -498,7 +487,7 @@ namespace JalriDor.Utilities.AppDomainUtils
                 }
                 else
                 {
-                    resultPath = str + "\\test_Permissions.txt";
+                    resultPath = appDataFolder + "\\test_Permissions.txt";
 
                     using (var fs = new FileStream(resultPath, FileMode.Create))
                     using (TextWriter sw = new StreamWriter(fs))
@@ -587,17 +576,10 @@ namespace JalriDor.Utilities.AppDomainUtils
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
-            try
-            {
-                string sFilePath = GetFileName(pathOld, false);
-                string sFileName = GetFileName(pathNew, true);
-                System.IO.File.Copy(sFilePath, sFileName);
-                System.IO.File.Delete(sFilePath);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            string sFilePath = GetFileName(pathOld, false);
+            string sFileName = GetFileName(pathNew, true);
+            System.IO.File.Copy(sFilePath, sFileName);
+            System.IO.File.Delete(sFilePath);
         }
 
         public static void SerializeXmlWithPath(object oSerializationObject, string fullPath)
@@ -609,9 +591,8 @@ namespace JalriDor.Utilities.AppDomainUtils
         {
             string sFolder = System.IO.Path.Combine(productFolder, subProductFolder);
 
-            string subCategoryFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string sFolderPath = System.IO.Path.Combine(subCategoryFolder, sFolder);
-            return sFolderPath;
+            string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            return System.IO.Path.Combine(appDataFolder, sFolder);
         }
 
         public static void DeleteFileByFullPath(string fullPath)

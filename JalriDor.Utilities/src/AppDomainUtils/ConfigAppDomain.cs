@@ -15,7 +15,7 @@ namespace JalriDor.Utilities.AppDomainUtils
     {
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC57.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC57.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -29,7 +29,7 @@ namespace JalriDor.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC57.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC57.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -45,7 +45,7 @@ namespace JalriDor.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("JalriDor.Domain.LibraryPath", "").ToString();
+                return GetValue("JalriDor.Domain.LibraryPath", "");
             }
             catch { }
             return "";
@@ -55,7 +55,7 @@ namespace JalriDor.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch { }
             return "";
@@ -78,7 +78,7 @@ namespace JalriDor.Utilities.AppDomainUtils
         /// <summary>
         /// Specific component name value => Tools 4 Revit
         /// </summary>
-        public static string GetValue(string code, string defaulValue)
+        public static string GetValue(string code, string defaultValue)
         {
             // A missing key or null data yields the default. A non-string object is returned
             // through ToString.
@@ -88,10 +88,10 @@ namespace JalriDor.Utilities.AppDomainUtils
                 if (data != null)
                     return data.ToString();
                 else
-                    return defaulValue;
+                    return defaultValue;
             }
             catch { }
-            return defaulValue;
+            return defaultValue;
         }
 
         #region Specific component name value => Tools 4 Revit
@@ -150,7 +150,7 @@ namespace JalriDor.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC57.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC57.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -160,7 +160,7 @@ namespace JalriDor.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC57.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC57.ActiveFunction", "");
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace JalriDor.Utilities.AppDomainUtils
         /// </summary>
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC57.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC57.ComponentName", "tools4revit");
         }
         #endregion
 
@@ -178,7 +178,7 @@ namespace JalriDor.Utilities.AppDomainUtils
         }
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC57.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC57.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -188,7 +188,7 @@ namespace JalriDor.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsC57.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsC57.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
