@@ -1,6 +1,3 @@
-using System.Runtime.InteropServices.ComTypes;
-using System.Windows;
-
 namespace JalriDor.Utilities.Regression
 {
     /// <summary>

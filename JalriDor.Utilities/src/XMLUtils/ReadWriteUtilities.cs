@@ -1,6 +1,3 @@
-using System.Xml.Schema;
-using System.Xml.Serialization;
-
 namespace JalriDor.Utilities.XMLUtils
 {
     /// <summary>

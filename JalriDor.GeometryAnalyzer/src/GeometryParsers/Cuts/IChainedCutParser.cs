@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
 
-
 using JalriDor.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
 using JalriDor.GeometryAnalyzer.Models;
-using System.Runtime.Remoting;
 using JalriDor.GeometryAnalyzer.GeometryParsers.CutParsing.CutTypes;
-using System.Reflection.Emit;
-using JalriDor.GeometryAnalyzer.ValueObjects;
-
 
 namespace JalriDor.GeometryAnalyzer.GeometryParsers.Cuts
 {

@@ -1,4 +1,3 @@
-using System.Xml.Serialization;
 using Autodesk.Revit.DB;
 
 namespace JalriDor.Revit.Extentions.Calculate.Heating
